@@ -97,7 +97,7 @@ namespace FileSystem.Replication.Server.Tests
         }
 
         [Fact]
-        public void CopiesOneFileOverAnExistingOne()
+        public void CopiesOneFileOverAnExistingOneAndIntoAFolder()
         {
             string source = Path.Combine(this.MakeFiles(Path.Combine(this.root, "from"), 1), "file0.txt");
             string destination = Path.Combine(this.root, "copy.txt");
@@ -109,6 +109,14 @@ namespace FileSystem.Replication.Server.Tests
             Assert.Equal(File.ReadAllText(source), File.ReadAllText(destination));
             Assert.Contains(" Source :" + source, this.Messages);
             Assert.Contains("Opearation completed", this.Messages);
+
+            string folder = Directory.CreateDirectory(Path.Combine(this.root, "into")).FullName;
+            this.form.IsBackgroundWorkerFree = false;
+            this.Start(source, folder);
+            this.PumpUntil(() => this.form.IsBackgroundWorkerFree);
+
+            Assert.Equal(File.ReadAllText(source), File.ReadAllText(Path.Combine(folder, "file0.txt")));
+            Assert.Contains(" Destination :" + Path.Combine(folder, "file0.txt"), this.Messages);
         }
 
         [Fact]
@@ -160,7 +168,7 @@ namespace FileSystem.Replication.Server.Tests
             this.PumpUntil(() => this.form.IsBackgroundWorkerFree);
 
             Assert.Contains("CopyDirectory : System.IO.IOException", this.Messages);
-            Assert.Contains("Opearation completed", this.Messages);
+            Assert.EndsWith("Operation failed " + Environment.NewLine, this.Messages);
             this.AssertIdle();
         }
 

@@ -93,11 +93,11 @@ namespace FileSystem.Replication.Server.Implementation
             {
                 if (Directory.Exists(arguments.CopyFrom))
                 {
-                    services.CopyDirectory(arguments, e);
+                    e.Result = services.CopyDirectory(arguments, e);
                 }
                 else if (File.Exists(arguments.CopyFrom))
                 {
-                    services.CopyFile(arguments);
+                    e.Result = services.CopyFile(arguments);
                 }
             }
 
@@ -137,7 +137,7 @@ namespace FileSystem.Replication.Server.Implementation
                     };
                     MyUIEventArgs args = new MyUIEventArgs(UIEntities);
                     this.customEvent.OnUIChanged(args);
-                    log.Log("Opearation completed \n");
+                    log.Log(true.Equals(e.Result) ? "Opearation completed \n" : "Operation failed \n");
                     log.IsBackgroundWorkerFree = true;
                 }
 

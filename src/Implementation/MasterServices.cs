@@ -39,8 +39,9 @@ namespace FileSystem.Replication.Server.Implementation
             {
                 if (File.Exists(submittedEntities.CopyFrom))
                 {
-                    log.Log("Coping  file : " + "\n\n" + " Source :" + submittedEntities.CopyFrom + "\n" + " Destination :" + submittedEntities.CopyTo + "\n");
-                    File.Copy(submittedEntities.CopyFrom, submittedEntities.CopyTo, true);
+                    var _destinationFile = Directory.Exists(submittedEntities.CopyTo) ? Path.Combine(submittedEntities.CopyTo, Path.GetFileName(submittedEntities.CopyFrom)) : submittedEntities.CopyTo;
+                    log.Log("Coping  file : " + "\n\n" + " Source :" + submittedEntities.CopyFrom + "\n" + " Destination :" + _destinationFile + "\n");
+                    File.Copy(submittedEntities.CopyFrom, _destinationFile, true);
                     return true;
                 }
                 return false;
