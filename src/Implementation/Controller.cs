@@ -60,7 +60,6 @@ namespace FileSystem.Replication.Server.Implementation
         {
             try
             {
-                BackgroundWorker obj = sender as BackgroundWorker;
                 UIEntities UIEntities = new UIEntities
                 {
                     EnableBtnClose = true,
